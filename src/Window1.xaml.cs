@@ -29,7 +29,7 @@ namespace WpfApplication2
             }
 
             // Get the type of the dragged items
-            var draggedType = ((e.Options.Payload) as System.Collections.ObjectModel.Collection<object>)[0].GetType();
+            var draggedType = (e.Options.Payload as System.Collections.ObjectModel.Collection<object>)[0].GetType();
 
             // Get the type of the drop destination
             var destinationType = dropDestination.DataContext.GetType();
